@@ -196,6 +196,7 @@ namespace Arthas
         {
             if (!channel.IsActive)
             {
+                channel.ServerIpAddress = serverAddrTextBox.Text;
                 if (channel.Connect())
                 {
                     channelTypeComboBox.Enabled = false;

@@ -140,11 +140,11 @@ namespace Arthas
         /// <param name="e"></param>
         private void removeComItem_Click(object sender, EventArgs e)
         {
-            currentNode.Remove();
-            // This runs after Remove(), so it uses whatever Index the detached node reports; tabs
-            // are added in creation order, one per channel, so tab and child positions match only
-            // while nodes are appended and never reordered.
+            // This runs before Remove(), since a detached node reports Index 0; tabs are added in
+            // creation order, one per channel, so tab and child positions match only while nodes
+            // are appended and never reordered.
             mainTabControl.Controls.RemoveAt(currentNode.Index);
+            currentNode.Remove();
         }
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)

@@ -1,13 +1,18 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
+using Protocols.DNP3;
 
-namespace SerialTunnel
+namespace Arthas
 {
-	internal class Dnp3BinaryInputsTabPage : TabPage
+	/// <summary>
+	/// Tab page that edits a shared list of binary inputs through a grid bound to that same list.
+	/// </summary>
+	internal class DNP3BinaryInputsControlPanel : TabPage
 	{
         DataGridView dataGrid;
 
-		public Dnp3BinaryInputsTabPage()
+		public DNP3BinaryInputsControlPanel(BindingList<BinaryInput> binaryInputList)
 		{
             Text = "Binary Inputs";
             dataGrid = new DataGridView();
@@ -15,7 +20,7 @@ namespace SerialTunnel
             // Columns 0 to 8 exist only once ColumnCount is set, so this must come before the
             // names.
             dataGrid.ColumnCount = 9;
-            // Column order follows the fields of Dnp3BinaryInput: point ID, then its eight flags.
+            // Column order follows the fields of BinaryInput: point ID, then its eight flags.
             dataGrid.Columns[0].Name = "Point";
             dataGrid.Columns[1].Name = "State";
             dataGrid.Columns[2].Name = "On-line";
@@ -25,26 +30,14 @@ namespace SerialTunnel
             dataGrid.Columns[6].Name = "Local Forced";
             dataGrid.Columns[7].Name = "Chatter Filter";
             dataGrid.Columns[8].Name = "(Reserved)";
+            string[] properties = { "ID", "State", "Online", "Restart", "CommLost", "RemoteForced", "LocalForced", "ChatterFilter", "Reserved" };
+            for (int i = 0; i < properties.Length; i++)
+                dataGrid.Columns[i].DataPropertyName = properties[i];
+            dataGrid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Event Class", DataPropertyName = "EventClass" });
+            dataGrid.AutoGenerateColumns = false;
+            dataGrid.DataSource = binaryInputList;
             dataGrid.Dock = DockStyle.Fill;
             Controls.Add(dataGrid);
 		}
 	}
-
-    /// <summary>
-    /// One point: a 16-bit ID and the eight flag states shown as grid columns.
-    /// </summary>
-    class Dnp3BinaryInput
-    {
-        private UInt16 id;
-        private Boolean state;
-        private Boolean online;
-        private Boolean restart;
-        private Boolean comm_lost;
-        private Boolean remote_forced;
-        private Boolean local_forced;
-        private Boolean chatter_filter;
-        private Boolean reserved;
-
-        public Dnp3BinaryInput() { }
-    }
 }
