@@ -11,10 +11,14 @@ namespace Arthas
 	internal class DNP3BinaryInputsControlPanel : TabPage
 	{
         DataGridView dataGrid;
+        TableLayoutPanel tlp;
+        Button addButton;
+        BindingList<BinaryInput> binlist;
 
 		public DNP3BinaryInputsControlPanel(BindingList<BinaryInput> binaryInputList)
 		{
             Text = "Binary Inputs";
+            binlist = binaryInputList;
             dataGrid = new DataGridView();
             dataGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             // Columns 0 to 8 exist only once ColumnCount is set, so this must come before the
@@ -35,9 +39,33 @@ namespace Arthas
                 dataGrid.Columns[i].DataPropertyName = properties[i];
             dataGrid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Event Class", DataPropertyName = "EventClass" });
             dataGrid.AutoGenerateColumns = false;
+            // Points are added with the button: Mono's grid fails when its new row adds to a bound
+            // list. Selected rows are removed with the Delete key.
+            dataGrid.AllowUserToAddRows = false;
             dataGrid.DataSource = binaryInputList;
             dataGrid.Dock = DockStyle.Fill;
-            Controls.Add(dataGrid);
+
+            addButton = new Button();
+            addButton.Text = "Add Point";
+            addButton.Click += addButton_Click;
+
+            tlp = new TableLayoutPanel();
+            tlp.ColumnCount = 2;
+            tlp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            tlp.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            tlp.Dock = DockStyle.Fill;
+            tlp.RowCount = 2;
+            tlp.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            tlp.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
+            tlp.Controls.Add(dataGrid, 0, 0);
+            tlp.SetRowSpan(dataGrid, 2);
+            tlp.Controls.Add(addButton, 1, 0);
+            Controls.Add(tlp);
 		}
+
+        void addButton_Click(object sender, EventArgs e)
+        {
+            binlist.Add(new BinaryInput { ID = (UInt16)binlist.Count });
+        }
 	}
 }
