@@ -141,9 +141,9 @@ namespace Arthas
         private void removeComItem_Click(object sender, EventArgs e)
         {
             // This runs before Remove(), since a detached node reports Index 0; tabs are added in
-            // creation order, one per channel, so tab and child positions match only while nodes
-            // are appended and never reordered.
-            mainTabControl.Controls.RemoveAt(currentNode.Index);
+            // creation order, one per channel, so the tab's position counts only the channel nodes
+            // (those with a Tag) before this one; a DNP3 driver node has no tab.
+            mainTabControl.Controls.RemoveAt(currentNode.Parent.Nodes.Cast<TreeNode>().Take(currentNode.Index).Count(n => n.Tag != null));
             currentNode.Remove();
         }
 

@@ -58,6 +58,19 @@ namespace SerialTunnel
         }
 
         /// <summary>
+        /// Every change that parses as a number is written to the slave's id as typed; like the name
+        /// box, this needs updateComponents first.
+        /// </summary>
+        private void slaveIdTextBox_TextChanged(object sender, EventArgs e)
+        {
+            int id;
+            if (Int32.TryParse(slaveIdTextBox.Text, out id))
+            {
+                spabusSlaveReference.Id = id;
+            }
+        }
+
+        /// <summary>
         /// Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
@@ -163,6 +176,7 @@ namespace SerialTunnel
             this.slaveIdTextBox.TabIndex = 1;
             this.slaveIdTextBox.Text = "1";
             this.slaveIdTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.slaveIdTextBox.TextChanged += new System.EventHandler(this.slaveIdTextBox_TextChanged);
             // 
             // slaveNameLabel
             // 

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static Arthas.Tests.FormHelpers;
@@ -67,13 +68,16 @@ namespace Arthas.Tests
             {
                 form.Show();
                 TreeView tree = Tree(form);
+                // A DNP3 driver node first: it has no tab, so node and tab positions differ.
+                typeof(mainForm).GetMethod("AddSlaveDNP3StripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, null });
                 RightClick(tree, tree.Nodes[0], "Add Serial Channel");
                 TreeNode second = AddTcpIpChannel(form);
                 RightClick(tree, tree.Nodes[0], "Add Serial Channel");
 
                 RightClick(tree, second, "Delete COM Sniffer");
 
-                Assert.Equal(new[] { "COM", "COM" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "DNP3 Driver", "COM", "COM" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(new[] { "Serial Channel", "Serial Channel" }, MainTabs(form).TabPages.Cast<TabPage>().Select(t => t.Text));
             }
         }

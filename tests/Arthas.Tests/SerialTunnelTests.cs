@@ -38,17 +38,20 @@ namespace Arthas.Tests
         }
 
         [Fact]
-        public void SlavePropertiesShowTheIdAndRenameTheNodeAsTyped()
+        public void SlavePropertiesShowTheIdAndWriteBackTheNameAndIdAsTyped()
         {
             TreeNode node = new TreeNode("Slave 1");
+            SpabusSlave slave = new SpabusSlave { Id = 12 };
             SpabusSlavePropertiesControl control = new SpabusSlavePropertiesControl();
-            control.updateComponents(new SpabusSlave { Id = 12 }, node);
+            control.updateComponents(slave, node);
             TextBox[] boxes = control.Controls[0].Controls.OfType<TextBox>().ToArray();
             Assert.Equal("12", boxes.Single(b => b.Name == "slaveIdTextBox").Text);
 
             boxes.Single(b => b.Name == "slaveNameTextBox").Text = "Feeder 3";
+            boxes.Single(b => b.Name == "slaveIdTextBox").Text = "7";
 
             Assert.Equal("Feeder 3", node.Text);
+            Assert.Equal(7, slave.Id);
         }
 
         [Fact]
