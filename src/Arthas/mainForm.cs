@@ -184,14 +184,14 @@ namespace Arthas
                 case "COM":
                     // The server shares the channel's Channel object; the first argument is always
                     // 0 here.
-                    DNP3ServerController serderController1 = new DNP3ServerController(0, ((SerialCommChannelController)currentNode.Tag).Channel, treeNode);
-                    treeNode.Tag = serderController1;
-                    ((SerialCommChannelController)currentNode.Tag).MainPanel.Add(serderController1.MainPanel);
+                    DNP3ServerController serverController1 = new DNP3ServerController(0, ((SerialCommChannelController)currentNode.Tag).Channel, treeNode);
+                    treeNode.Tag = serverController1;
+                    ((SerialCommChannelController)currentNode.Tag).MainPanel.Add(serverController1.MainPanel);
                     break;
                 case "tcp":
-                    DNP3ServerController serderController2 = new DNP3ServerController(0, ((TcpIpCommChannelController)currentNode.Tag).Channel, treeNode);
-                    treeNode.Tag = serderController2;
-                    ((TcpIpCommChannelController)currentNode.Tag).MainPanel.Add(serderController2.MainPanel);
+                    DNP3ServerController serverController2 = new DNP3ServerController(0, ((TcpIpCommChannelController)currentNode.Tag).Channel, treeNode);
+                    treeNode.Tag = serverController2;
+                    ((TcpIpCommChannelController)currentNode.Tag).MainPanel.Add(serverController2.MainPanel);
                     break;
             
             }
