@@ -57,7 +57,7 @@ namespace Arthas
             this.Controls.Add(tlp);
         }
 
-        private void binlist_ListChanged(object sender, ListChangedEventArgs e)
+        private void ainlist_ListChanged(object sender, ListChangedEventArgs e)
         {
             bs.ResetBindings(false);
         }

@@ -30,7 +30,7 @@ namespace Arthas
 
             // Register for notification of change to the server.
             // If a change occurs to the status of a point we need to add
-            // a "ConvertEvenToEvent" operation to our list of events shown
+            // a "ConvertEventToEvent" operation to our list of events shown
             // for that point.
             this.server.BinaryInputsList.ListChanged += BinaryInputsList_ListChanged;
             
