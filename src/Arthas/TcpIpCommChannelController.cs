@@ -138,8 +138,7 @@ namespace Arthas
         {
             try
             {
-                int value = Int32.Parse(tcpPortTextBox.Text);
-                channel.ListeningPort = value;
+                channel.ListeningPort = Int32.Parse(tcpPortTextBox.Text);
             }
             catch (Exception)
             {
@@ -179,8 +178,7 @@ namespace Arthas
         {
             try
             {
-                ChangeStatus dlgt = new ChangeStatus(this.changeStatus);
-                this.Invoke(dlgt, new object[] { currentStatus });
+                this.Invoke(new ChangeStatus(this.changeStatus), new object[] { currentStatus });
             }
             catch (Exception)
             {
