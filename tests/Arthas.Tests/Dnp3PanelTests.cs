@@ -61,7 +61,7 @@ namespace Arthas.Tests
 
         private static DataGridView Grid(TabPage page)
         {
-            // The analog inputs page holds its grid in a layout panel; the others hold it alone.
+            // The two inputs pages hold their grid in a layout panel; the events page holds it alone.
             return page.Controls[0] as DataGridView ?? (DataGridView)page.Controls[0].Controls[0];
         }
 
